@@ -87,9 +87,7 @@ namespace jp.torlatix.app.enech
         /// </summary>
         public EnechSettingManager copy()
         {
-            var newObject = new EnechSettingManager();
-
-            return newObject;
+            return new EnechSettingManager();
         }
         /// <summary>
         /// 設定上書き用
