@@ -63,12 +63,10 @@ namespace jp.torlatix.app.enech
         /// </summary>
         public void load()
         {
-            {
-                EnechSetting setting = (EnechSetting)EXMLSerializer.loadXML(EnechSettingFile, typeof(EnechSetting));
-                if (setting == null) setting = new EnechSetting();
+            EnechSetting setting = (EnechSetting)EXMLSerializer.loadXML(EnechSettingFile, typeof(EnechSetting));
+            if (setting == null) setting = new EnechSetting();
 
-                EnechSetting = setting;
-            }
+            EnechSetting = setting;
         }
 
         #region INotifyPropertyChanged メンバー
